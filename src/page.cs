@@ -30,7 +30,7 @@ public class page : MonoBehaviour
             else
             {
                 // もう一度左クリックを行うとジャンプ
-                UnityEngine.SceneManagement.SceneManager.LoadScene("New Scene");
+                UnityEngine.SceneManagement.SceneManager.LoadScene(nextSceneName);
             }
         }
     }

@@ -2,7 +2,6 @@
 // code, runs frames and delivers the clicks typed on standard input, one a line.
 using System;
 using UnityEngine;
-using UnityEngine.Events;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 

@@ -31,8 +31,7 @@ public class Asuuji : MonoBehaviour
         if (valueManager != null)
         {
             valueManager.hairetu();
-            int currentValue = valueManager.hairetua;
-            numberText.text =currentValue.ToString();
+            numberText.text = valueManager.hairetua.ToString();
         }
     }
 

@@ -33,8 +33,7 @@ public class Bsuuji : MonoBehaviour
             // hairetu copies numbers into the hairetu fields, so it must run first or the text
             // shows stale values.
             valueManager.hairetu();
-            int currentValue = valueManager.hairetub;
-            numberText.text =currentValue.ToString();
+            numberText.text = valueManager.hairetub.ToString();
         }
     }
 

@@ -34,8 +34,7 @@ public class Csuuji : MonoBehaviour
             // Copy the array into hairetuc first; reading the field alone would show the previous
             // problem's number.
             valueManager.hairetu();
-            int currentValue = valueManager.hairetuc;
-            numberText.text =currentValue.ToString();
+            numberText.text = valueManager.hairetuc.ToString();
         }
 
     }

@@ -32,8 +32,7 @@ public class Dsuuji : MonoBehaviour
         {
             // hairetu indexes numbers[0..3], so seisei must have run at least once or this throws.
             valueManager.hairetu();
-            int currentValue = valueManager.hairetud;
-            numberText.text =currentValue.ToString();
+            numberText.text = valueManager.hairetud.ToString();
         }
 
     }

@@ -33,8 +33,7 @@ public class KOTAE : MonoBehaviour
             valueManager.hairetu();
             // result is evaluated strictly left to right, with no operator precedence, so it can
             // be negative.
-            int currentValue = valueManager.result;
-            numberText.text = currentValue.ToString();
+            numberText.text = valueManager.result.ToString();
         }
     }
 

@@ -107,16 +107,14 @@ public class ValueManager : MonoBehaviour
         for (int i = 0; i < numbers.Length; i++)
         {
             // Random.Next(min, max) の max は含まれないので、1と5を指定すると1～4になる
-            int randomNumber = random.Next(1, 5); // 1から4の範囲の乱数値を生成
-            numbers[i] = randomNumber;
+            numbers[i] = random.Next(1, 5); // 1から4の範囲の乱数値を生成
         }
         
         int[] symbols = new int[3];
         // 0から2の範囲の乱数値 記号
         for (int i = 0; i < symbols.Length; i++)
         {
-            int randomNumber2 = random.Next(0, 3); // 0から2の範囲の乱数値を生成
-            symbols[i] = randomNumber2;
+            symbols[i] = random.Next(0, 3); // 0から2の範囲の乱数値を生成
         }
         // Evaluated left to right without precedence, e.g. 3, +, 2, *, 4, -, 1 gives ((3+2)*4)-1 =
         // 19. Range is -11 to 256.
